@@ -1,5 +1,3 @@
-using Dratara.Infrastructure.Configuration.Core.SystemServices;
-
 namespace NorlaLix.Commons.Configuration
 {
     /// <summary>

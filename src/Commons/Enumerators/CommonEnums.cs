@@ -18,7 +18,11 @@ namespace NorlaLix.Commons.Enumerators
             /// </summary>
             Running,
             StoppedOrError,
-            Other
+            Other,
+            /// <summary>
+            /// The module's service is not installed on this machine.
+            /// </summary>
+            NotInstalled
         }
 
         /// <summary>
