@@ -11,16 +11,13 @@ using NLog;
 using Dratara.Application.Presenters.Core;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
-using Dratara.Application.Services.LookAndFeel;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils;
-using Dratara.Presentation.Views.Common;
 using Dratara.Presentation.WindowsForms.Core.Helpers;
 using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using NorlaLix.Bootstrapper;
 using NorlaLix.Commons.DatabaseVersionStatusObserver;
-using NorlaLix.Commons.LocalDatabaseConfiguration;
 using NorlaLix.Commons.ServiceStatusObserver;
 using NorlaLix.Presentation.Views.MainForm.Localization;
 

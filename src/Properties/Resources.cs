@@ -9,119 +9,7 @@ namespace NorlaLix.Properties {
     // class via a tool like ResGen or Visual Studio.
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
-        
-        /// <summary>
-        /// Created on first use by the ResourceManager getter and then reused for every lookup in
-        /// this class.
-        /// </summary>
-        private static global::System.Resources.ResourceManager resourceMan;
-        
-        /// <summary>
-        /// Stays null until Culture is set, so lookups follow the current thread's
-        /// CurrentUICulture.
-        /// </summary>
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal Resources() {
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
-            // The lazy creation has no lock, so two threads may each build a manager; both read
-            // the same resource set and the last assignment wins.
-            get {
-                if (object.ReferenceEquals(resourceMan, null)) {
-                    // The base name must match the embedded resource name; renaming the namespace
-                    // or the .resx without regenerating makes every lookup fail with
-                    // MissingManifestResourceException.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("NorlaLix.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
-            // Returns null unless a caller has set an explicit culture.
-            get {
-                return resourceCulture;
-            }
-            set {
-                // Setting this changes later lookups for every caller in the process, because the
-                // field is static.
-                resourceCulture = value;
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap background1 {
-            get {
-                // GetObject returns null when no resource of this name exists for the culture or
-                // its fallbacks, so the cast then yields null, not an exception.
-                object obj = ResourceManager.GetObject("background1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap background1_1 {
-            get {
-                // Loaded under its own resource name, separate from background1, so either image
-                // can be replaced without affecting the other.
-                object obj = ResourceManager.GetObject("background1_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap background2 {
-            get {
-                object obj = ResourceManager.GetObject("background2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap background3 {
-            get {
-                object obj = ResourceManager.GetObject("background3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap Close_16x16 {
-            get {
-                // Used as the image of the Exit menu item; a null result leaves that item without
-                // an icon.
-                object obj = ResourceManager.GetObject("Close_16x16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
-            }
-        }
-        
+    internal partial class Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
         /// </summary>
@@ -130,17 +18,6 @@ namespace NorlaLix.Properties {
                 // A resource stored under another type makes this cast throw InvalidCastException.
                 object obj = ResourceManager.GetObject("design_16", resourceCulture);
                 return ((System.Drawing.Icon)(obj));
-            }
-        }
-        
-        /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
-        /// </summary>
-        internal static System.Drawing.Bitmap designer_16x16 {
-            get {
-                // Used as the image of the menu item that opens the graphical user interface.
-                object obj = ResourceManager.GetObject("designer_16x16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
             }
         }
         

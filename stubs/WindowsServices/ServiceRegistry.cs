@@ -7,6 +7,7 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace System.ServiceProcess
@@ -68,14 +69,25 @@ namespace System.ServiceProcess
             return doc.Root.Elements("service").FirstOrDefault(s => string.Equals((string)s.Attribute("Name"), name, StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>Reads the file; a read that meets another process's write half done is tried again.</summary>
         private static T Read<T>(Func<XDocument, T> query)
         {
             if (!File.Exists(FilePath))
                 return query(new XDocument(new XElement("services")));
             lock (_sync)
             {
-                using (var stream = Open(FileMode.Open, FileAccess.Read))
-                    return query(XDocument.Load(stream));
+                for (var attempt = 0; ; attempt++)
+                {
+                    try
+                    {
+                        using (var stream = Open(FileMode.Open, FileAccess.Read))
+                            return query(XDocument.Load(stream));
+                    }
+                    catch (XmlException) when (attempt < 50)
+                    {
+                        Thread.Sleep(20);
+                    }
+                }
             }
         }
 

@@ -51,10 +51,21 @@ namespace NorlaLix.Tests
             Environment.SetEnvironmentVariable("NORLALIX_SERVICE_REGISTRY", path);
         }
 
+        /// <summary>An attribute of a service in the registry; a read that meets a write half done is tried again.</summary>
         public static string GetService(string name, string attribute)
         {
-            var registry = XDocument.Load(Environment.GetEnvironmentVariable("NORLALIX_SERVICE_REGISTRY"));
-            return (string)registry.Root.Elements("service").Single(s => (string)s.Attribute("Name") == name).Attribute(attribute);
+            for (var attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    var registry = XDocument.Load(Environment.GetEnvironmentVariable("NORLALIX_SERVICE_REGISTRY"));
+                    return (string)registry.Root.Elements("service").Single(s => (string)s.Attribute("Name") == name).Attribute(attribute);
+                }
+                catch (Exception exception) when ((exception is System.Xml.XmlException || exception is IOException) && attempt < 50)
+                {
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
         }
 
         /// <summary>Changes a service in the registry behind the service manager's back, as another program would.</summary>

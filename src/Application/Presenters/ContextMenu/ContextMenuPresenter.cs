@@ -14,7 +14,7 @@ namespace NorlaLix.Application.Presenters.ContextMenu
     /// <summary>
     /// Presenter for the tray context menu. It opens the main window or brings it to the front.
     /// </summary>
-    public class ContextMenuPresenter : IContextMenuPresenter
+    public class ContextMenuPresenter : IContextMenuPresenter, IContextMenuEvents
     {
         private VISOServicesManager.Presentation.Views.MainForm.MainForm _userGui;
         private IContextMenuView _view;

@@ -28,7 +28,7 @@ namespace NorlaLix.Application.Presenters.MainForm
     /// Presenter for the main window. It mirrors service and database-connection states into the
     /// view and shows a banner when the database version does not match.
     /// </summary>
-    public class MainFormPresenter : IMainFormPresenter
+    public class MainFormPresenter : IMainFormPresenter, IMainFormEvents, IServiceStatusObserver, IDatabaseVersionStatusObserver
     {
         private static readonly Logger LOGGER = LogManager.GetCurrentClassLogger();
 

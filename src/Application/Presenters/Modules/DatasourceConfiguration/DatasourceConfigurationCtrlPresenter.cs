@@ -27,7 +27,7 @@ namespace NorlaLix.Application.Presenters.Modules.DatasourceConfiguration
     /// history of connection status changes, and restarts the dependent services after a successful
     /// change.
     /// </summary>
-    public class DatasourceConfigurationCtrlPresenter : IDatasourceConfigurationCtrlPresenter
+    public class DatasourceConfigurationCtrlPresenter : IDatasourceConfigurationCtrlPresenter, IDatasourceConfigurationCtrlEvents, IServiceStatusObserver
     {
         #region Declaration block
 
@@ -162,12 +162,12 @@ namespace NorlaLix.Application.Presenters.Modules.DatasourceConfiguration
         }
 
         /// <summary>
-        /// If the database version is not Valid, the services are not restarted; only a Valid
-        /// version allows a restart.
+        /// If the database version is not OK, the services are not restarted; only an OK version
+        /// allows a restart.
         /// </summary>
         private bool IsTherePossibilityThatServicesAreBeingStoppedRightNowOrWillBeJustInAMoment()
         {
-            return GetDatabaseVersionStatus() != DatabaseVersionStatus.Valid;
+            return GetDatabaseVersionStatus() != DatabaseVersionStatus.OK;
         }
 
         private DatabaseVersionStatus GetDatabaseVersionStatus()

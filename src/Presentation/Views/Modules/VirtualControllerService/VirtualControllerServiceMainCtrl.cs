@@ -76,6 +76,10 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
         private const string KONEGROUP_PORT = "KoneGroupControllerInterfaceAccessNotificationPort";
         private const string POLON6000_CONFIGURATION_DATA_DIRECTORY_PATH = "Polon6000ConfigurationDataDirectoryPath";
 
+        // Heights of one grid row (the header is one too) and of the grid's borders, in pixels.
+        private const int GRID_ROW_HEIGHT = 22;
+        private const int GRID_BORDERS_HEIGHT = 4;
+
         private List<VirtualControllerData> _virtualControllers = new List<VirtualControllerData>();
 
         private readonly IConfigurationManager _configurationManager;
@@ -741,6 +745,21 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
             LocalizeVirtualControllersNames(_virtualControllers);
             gridControlVirtualController.RefreshDataSource();// refresh source to refresh sorting, not just data display
             gridViewVirtualControllers.RefreshData();
+        }
+
+        /// <summary>
+        /// Makes the grid's layout item as tall as the header and the rows, so the list shows
+        /// whole where the page has room. The count may change off the UI thread, hence the
+        /// invoker.
+        /// </summary>
+        private void GridRowCountChanged(object sender, EventArgs e)
+        {
+            _gridControlVirtualControllerInvoker.InvokeOrRun(() =>
+            {
+                var gridHeight = (gridViewVirtualControllers.RowCount + 1) * GRID_ROW_HEIGHT + GRID_BORDERS_HEIGHT;
+                layoutControlItem3.MinSize = new Size(layoutControlItem3.MinSize.Width, gridHeight);
+                layoutControlItem3.Height = gridHeight;
+            });
         }
 
         private void TxtUniqueID_EditValueChanged(object sender, EventArgs e)

@@ -23,7 +23,6 @@ using Dratara.Infrastructure.Utils.Helpers;
 using Dratara.Presentation.Utils.Helpers;
 using Dratara.Infrastructure.Utils.Helpers.WindowsService;
 using NorlaLix.Presentation.Views.MainForm.Localization;
-using UnityServiceLocator = Dratara.Application.Services.Core.IoC.Unity.UnityServiceLocator;
 using System.Management;
 using DevExpress.Utils.Svg;
 using NorlaLix.Presentation.Views.Modules.VirtualControllerService;

@@ -112,6 +112,12 @@ namespace NorlaLix.Presentation.Views.Modules.CommunicationService.Localization 
             }
         }
         
+        internal static string IdentificationDataFormCaption {
+            get {
+                return ResourceManager.GetString("IdentificationDataFormCaption", resourceCulture);
+            }
+        }
+        
         internal static string LabelCommunicationSecurity {
             get {
                 return ResourceManager.GetString("LabelCommunicationSecurity", resourceCulture);
@@ -181,6 +187,12 @@ namespace NorlaLix.Presentation.Views.Modules.CommunicationService.Localization 
         internal static string LocalNetworkInterfaceMustBeSetErrorMessage {
             get {
                 return ResourceManager.GetString("LocalNetworkInterfaceMustBeSetErrorMessage", resourceCulture);
+            }
+        }
+        
+        internal static string SecurityModeFormCaption {
+            get {
+                return ResourceManager.GetString("SecurityModeFormCaption", resourceCulture);
             }
         }
         

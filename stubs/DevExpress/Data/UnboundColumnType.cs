@@ -1,0 +1,14 @@
+// Stand-in for the DevExpress UI library: DevExpress.Data.UnboundColumnType.
+namespace DevExpress.Data
+{
+    public enum UnboundColumnType
+    {
+        Bound,
+        Integer,
+        Decimal,
+        DateTime,
+        String,
+        Boolean,
+        Object
+    }
+}
