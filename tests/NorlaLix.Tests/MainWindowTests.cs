@@ -34,18 +34,30 @@ namespace NorlaLix.Tests
             TestEnvironment.UseServiceRegistry();
             Ui.Run(() =>
             {
-                using (var icon = new ProcessIcon(Bootstrapper.Bootstrapper.Bootsrapp()))
+                var container = Bootstrapper.Bootstrapper.Bootsrapp();
+                using (var icon = new ProcessIcon(container))
                 {
                     icon.Display();
                     var menu = TrayMenu(icon);
-
                     Assert.Equal(new[] { ContextMenuLocalization.ShowGraphicalUserInterfaceText, "", ContextMenuLocalization.ExitTextCaption },
                         menu.Items.Cast<ToolStripItem>().Select(i => i.Text ?? ""));
+                    Assert.NotEqual(IntPtr.Zero, menu.Handle);
 
+                    // Exit while the main window is open: it ends the window's loop and the tray's.
+                    var exited = Ui.Answer(f => f is MainForm, form => menu.Items[2].PerformClick());
                     var timer = new Timer { Interval = 50 };
-                    timer.Tick += (s, e) => { timer.Stop(); menu.Items[2].PerformClick(); };
+                    timer.Tick += (s, e) => { timer.Stop(); menu.Items[0].PerformClick(); };
                     timer.Start();
+                    var stillRunning = false;
+                    var fallback = new Timer { Interval = 15000 };
+                    fallback.Tick += (s, e) => { fallback.Stop(); stillRunning = true; System.Windows.Forms.Application.ExitThread(); };
+                    fallback.Start();
                     System.Windows.Forms.Application.Run();
+                    fallback.Stop();
+
+                    Assert.True(exited());
+                    Assert.False(stillRunning, "the tray's message loop went on after Exit");
+                    Unregister(container);
                 }
             });
         }
@@ -254,7 +266,7 @@ namespace NorlaLix.Tests
         [Fact]
         public void ASecondInstanceIsSeen()
         {
-            var name = Guid.NewGuid().ToString();
+            const string name = "NorlaLix.Tests.Instance";
 
             Assert.False(new SingleGlobalInstance(name).AlreadyRunning());
             Assert.True(new SingleGlobalInstance(name).AlreadyRunning());

@@ -178,6 +178,9 @@ namespace NorlaLix.Presentation.Views.ContextMenu {
             // Asks all message loops to close. The process then ends only if no foreground threads
             // are still running.
             System.Windows.Forms.Application.Exit();
+            // Under Mono the request ends only the innermost loop, the open main window's modal one;
+            // asked again from the tray's own loop, it ends that one too.
+            menu.BeginInvoke(new Action(System.Windows.Forms.Application.Exit));
         }
     }
 }
