@@ -10,7 +10,6 @@ using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Utils.Helpers;
-using Dratara.Presentation.WindowsForms.Core.Helpers;
 using NorlaLix.Application.Presenters.ContextMenu.Localization;
 using NorlaLix.Application.Presenters.MainForm;
 using NorlaLix.Application.Presenters.MainForm.Localization;
@@ -266,10 +265,10 @@ namespace NorlaLix.Tests
         [Fact]
         public void ASecondInstanceIsSeen()
         {
-            const string name = "NorlaLix.Tests.Instance";
+            var alreadyRunning = typeof(Program).GetMethod("AlreadyRunning", BindingFlags.Static | BindingFlags.NonPublic);
 
-            Assert.False(new SingleGlobalInstance(name).AlreadyRunning());
-            Assert.True(new SingleGlobalInstance(name).AlreadyRunning());
+            Assert.False((bool)alreadyRunning.Invoke(null, null));
+            Assert.True((bool)alreadyRunning.Invoke(null, null));
         }
 
         private static readonly Color Red = Color.FromArgb(200, 40, 40);

@@ -3,12 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using Dratara.Application.Services.Core;
-using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Configuration.Core;
 using Dratara.Infrastructure.Configuration.Core.ConnectionString;
 using Dratara.Infrastructure.Data.Core;
-using Dratara.Racs.Infrastructure.Data.EF.CodeFirst;
 using Npgsql;
 
 namespace NorlaLix.Tests
@@ -128,20 +125,6 @@ namespace NorlaLix.Tests
             }
             configurationManager.SaveConnectionString(ConnectionName, connectionString, ConnectionStringFactory.Providers.SqlServer.Name);
             configurationManager.SetCurrentConnectionName(ConnectionName);
-        }
-
-        /// <summary>The service container the program runs with.</summary>
-        public static ServiceContainer CreateContainer()
-        {
-            var configurationManager = new ConnectionStringEncryptingConfigurationManagerWrapper(new ConfigurationManagerWrapper());
-            var connectionFactory = new DatabaseConnectionFactory(configurationManager);
-            var serverProxy = new ServerProxy();
-            serverProxy.Register<IConfigurationManager>(configurationManager);
-            serverProxy.Register<IDatabaseConnectionFactory>(connectionFactory);
-            serverProxy.Register<IRacsDataContextFactory>(new RacsDataContextFactory(connectionFactory));
-            var container = new ServiceContainer();
-            container.Register<IServerProxy>(serverProxy);
-            return container;
         }
 
         private static void Execute(System.Data.Common.DbConnection connection, string sql, string version = null)

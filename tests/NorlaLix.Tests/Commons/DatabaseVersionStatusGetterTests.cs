@@ -19,7 +19,7 @@ namespace NorlaLix.Tests.Commons
             TestEnvironment.UseConnection(TestEnvironment.CreateDatabase(database, appVersion));
             var observer = new Observer();
             var notifier = DatabaseVersionStatusNotifier.Instance;
-            notifier.Init(TestEnvironment.CreateContainer());
+            notifier.Init(Bootstrapper.Bootstrapper.Bootsrapp());
             notifier.RegisterObserver(observer);
             try
             {
@@ -52,7 +52,7 @@ namespace NorlaLix.Tests.Commons
 
         private static DatabaseVersionStatusGetter CreateGetter()
         {
-            var serverProxy = TestEnvironment.CreateContainer().GetService<IServerProxy>();
+            var serverProxy = Bootstrapper.Bootstrapper.Bootsrapp().GetService<IServerProxy>();
             return new DatabaseVersionStatusGetter(serverProxy.GetService<IRacsDataContextFactory>(), serverProxy.GetService<IConfigurationManager>());
         }
     }

@@ -41,7 +41,7 @@ namespace NorlaLix.Tests.Commons
         {
             var connectionString = TestEnvironment.CreateDatabase("norlalix_connection", "3.2.1");
             var notifier = NewNotifier();
-            notifier.Init(TestEnvironment.CreateContainer());
+            notifier.Init(Bootstrapper.Bootstrapper.Bootsrapp());
 
             TestEnvironment.UseConnection(connectionString);
             Assert.Equal(CommonEnums.Status.Running, notifier.GetDatasourceServiceStatus().Status);
@@ -59,7 +59,7 @@ namespace NorlaLix.Tests.Commons
         private static ServiceStatusNotifier StartNotifier()
         {
             var notifier = NewNotifier();
-            notifier.Init(TestEnvironment.CreateContainer());
+            notifier.Init(Bootstrapper.Bootstrapper.Bootsrapp());
             notifier.Start();
             return notifier;
         }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Dratara.Application.Services.Core;
 using Dratara.Application.Services.Core.ServerProxy;
 using Dratara.Infrastructure.Configuration.Core;
+using Dratara.Presentation.WindowsForms.Common;
 using NorlaLix.Application.Presenters.CommonModules.WindowServiceManager;
 using NorlaLix.Commons.Configuration;
 using NorlaLix.Commons.Enumerators;
