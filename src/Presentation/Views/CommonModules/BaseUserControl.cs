@@ -1,3 +1,4 @@
+using System;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 
@@ -22,6 +23,17 @@ namespace NorlaLix.Presentation.Views.CommonModules {
             // A skin changed later on the default look and feel is not copied here again by this
             // class.
             LookAndFeel.SkinName = UserLookAndFeel.Default.SkinName;
+        }
+
+        /// <summary>
+        /// Runs the action on the control's own thread: presenters set the views' texts from the
+        /// status notifier's thread too.
+        /// </summary>
+        protected void RunOnUi(Action action) {
+            if (InvokeRequired)
+                BeginInvoke(action);
+            else
+                action();
         }
     }
 }

@@ -270,21 +270,6 @@ namespace NorlaLix.Presentation.Views.CommonModules.WindowServiceManager
             }
         }
 
-        /// <summary>
-        /// The presenter sets the texts from the status notifier's thread too; controls change on their own thread.
-        /// </summary>
-        private void RunOnUi(Action action)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(action);
-            }
-            else
-            {
-                action();
-            }
-        }
-
         private void BtnStartClick(object sender, EventArgs e)
         {
             EventsHandler.OnServiceStart();

@@ -224,21 +224,6 @@ namespace NorlaLix.Presentation.Views.Modules.DatasourceConfiguration
             return image;
         }
 
-        /// <summary>
-        /// The presenter sets the texts from the status notifier's thread too; controls change on their own thread.
-        /// </summary>
-        private void RunOnUi(Action action)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(action);
-            }
-            else
-            {
-                action();
-            }
-        }
-
         private void BtnConfigureConnectionClick(object sender, EventArgs e)
         {
             EventsHandler.OnConfigureConnection();
