@@ -20,6 +20,9 @@ namespace DevExpress.XtraEditors
             AppearanceDisabled = NewAppearance();
             AppearanceHovered = NewAppearance();
             AppearancePressed = NewAppearance();
+            // Mono draws a button's text only where a whole line fits in its client area less 4 pixels a
+            // side, which a button of the usual 20 pixels high leaves no room for: give the text 2 more each.
+            Padding = new Padding(0, -2, 0, -2);
         }
 
         public object StyleController { get; set; }

@@ -1,6 +1,7 @@
 // Stand-in for the maker's view loader base: a program derives its own loader from it, which makes and
 // shows the views its presenters ask for (dialogs modally); the base keeps the result callbacks of the
-// open dialogs and gives the results back. Also the licence information the splash screen would show.
+// open dialogs and gives the results back. Also the licence information the splash screen would show
+// and the licence state type.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,6 +21,11 @@ namespace Dratara.Infrastructure.Licensing
 {
     /// <summary>The licence a splash screen shows; the program shows none, so it carries nothing here.</summary>
     public class LicenseInfo
+    {
+    }
+
+    /// <summary>The state of a licence; nothing here reads one, so it has no members.</summary>
+    public enum LicenseStates
     {
     }
 }

@@ -108,7 +108,7 @@ namespace Dratara.Presentation.WindowsForms.Core.Helpers
     /// </summary>
     public class SingleGlobalInstance
     {
-        private const int O_RDWR = 2;
+        private const int O_RDONLY = 0;
         private const int O_CREAT = 64;
         private const int LOCK_EX = 2;
         private const int LOCK_NB = 4;
@@ -130,7 +130,12 @@ namespace Dratara.Presentation.WindowsForms.Core.Helpers
                     _held = mutex;
                 return !createdNew;
             }
-            var descriptor = open(Path.Combine(Path.GetTempPath(), _name + ".instance.lock"), O_RDWR | O_CREAT, Convert.ToInt32("666", 8));
+            // Opened read-only (flock needs no more), so a file another user made can be locked by every user;
+            // an existing file is opened without O_CREAT, which a sticky temp folder refuses for another's file.
+            var path = Path.Combine(Path.GetTempPath(), _name + ".instance.lock");
+            var descriptor = open(path, O_RDONLY, 0);
+            if (descriptor < 0)
+                descriptor = open(path, O_RDONLY | O_CREAT, Convert.ToInt32("666", 8));
             if (descriptor < 0)
                 throw new IOException("The instance lock file can't be opened.");
             if (flock(descriptor, LOCK_EX | LOCK_NB) != 0)
