@@ -137,6 +137,59 @@ namespace NorlaLix.Tests
         }
 
         [Fact]
+        public void TheFirstStatusArrivingWhileTheWaitDialogOpensEndsTheWait()
+        {
+            TestEnvironment.UseServiceRegistry();
+            Ui.Run(() =>
+            {
+                var container = Bootstrapper.Bootstrapper.Bootsrapp();
+                var presenter = container.GetService<IServerProxy>().GetService<IMainFormPresenter>();
+                using (var form = new MainForm(container))
+                {
+                    presenter.View = form;
+                    Assert.NotEqual(IntPtr.Zero, form.Handle);
+                    // The view loads on another thread here, whose wait dialog waits for this UI
+                    // thread; the first status arrives in that gap, as from the notifier's thread.
+                    Exception failure = null;
+                    var loading = new System.Threading.Thread(() =>
+                    {
+                        System.Threading.SynchronizationContext.SetSynchronizationContext(new FailureCatchingContext(e => failure = e));
+                        form.EventsHandler.OnViewLoaded();
+                    });
+                    loading.Start();
+                    System.Threading.Thread.Sleep(1000);
+                    ((IServiceStatusObserver)presenter).UpdateServiceStatus(new List<ServiceStatus>());
+                    Ui.WaitFor(() => !loading.IsAlive, "the view to load");
+                    Assert.Null(failure);
+                    Ui.WaitFor(() => !NorlaLix.Application.Views.CommonModules.WaitDialog.WaitDialog.IsVisible, "the wait dialog to close");
+                }
+            });
+        }
+
+        /// <summary>Runs what is posted to it at once, and hands on what that throws (an async void method's exception).</summary>
+        private class FailureCatchingContext : System.Threading.SynchronizationContext
+        {
+            private readonly Action<Exception> _failed;
+
+            public FailureCatchingContext(Action<Exception> failed)
+            {
+                _failed = failed;
+            }
+
+            public override void Post(System.Threading.SendOrPostCallback callback, object state)
+            {
+                try
+                {
+                    callback(state);
+                }
+                catch (Exception exception)
+                {
+                    _failed(exception);
+                }
+            }
+        }
+
+        [Fact]
         public void ADatabaseOfAnotherVersionPutsUpItsBannerAndStopsTheServicesAndOkTakesItDown()
         {
             TestEnvironment.UseServiceRegistry();

@@ -71,7 +71,8 @@ namespace NorlaLix.Application.Presenters.ContextMenu
                 // open window forward instead of opening another one.
                 SystemSettingsHelper.IsGuiLoaded = true;
                 // The flag is cleared when the form closes, so the next request runs the show path
-                // again.
+                // again. The form is reused, so the handler is subscribed to it once.
+                _userGui.FormClosed -= UserGuiFormClosed;
                 _userGui.FormClosed += UserGuiFormClosed;
                 _userGui.ShowDialog();
             }

@@ -458,7 +458,7 @@ namespace NorlaLix.Application.Presenters.MainForm
         {
             string prefix = GetPartOfErrorMessageByStatus(databaseVersionStatus);
             string suffix = CreateErrorMessageSuffix(isStoppingServicesInProgress, wasServicesSucessfullyStopped);
-            return prefix + suffix;
+            return prefix + " " + suffix;
         }
 
         /// <summary>

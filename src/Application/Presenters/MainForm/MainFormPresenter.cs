@@ -154,11 +154,14 @@ namespace NorlaLix.Application.Presenters.MainForm
         /// <summary>
         /// The wait dialog stays until the first service status update releases the semaphore, or
         /// until 30 seconds pass. Once the semaphore has been set to null, the dialog is not shown
-        /// at all.
+        /// at all. The semaphore is held in a local, so an update that arrives meanwhile on the
+        /// notifier's thread releases the one awaited here; once that update has released it, it is
+        /// disposed here.
         /// </summary>
         public async void OnViewLoaded()
         {
-            if (_semaphoreSlim == null)
+            var semaphoreSlim = _semaphoreSlim;
+            if (semaphoreSlim == null)
             {
                 return;
             }
@@ -166,7 +169,10 @@ namespace NorlaLix.Application.Presenters.MainForm
             View.ShowWaitDialog(StandardWaitDialogMessages.PleaseWaitTitle,
                 WaitDialogMessagesLocalization.CheckingAllModulesStatuses);
 
-            await _semaphoreSlim.WaitAsync(TimeSpan.FromSeconds(30));
+            if (await semaphoreSlim.WaitAsync(TimeSpan.FromSeconds(30)))
+            {
+                semaphoreSlim.Dispose();
+            }
 
             View.CloseWaitDialog();
         }
@@ -377,11 +383,10 @@ namespace NorlaLix.Application.Presenters.MainForm
 
             // The first status update completes the wait in OnViewLoaded. The semaphore is then
             // set to null, so this block and the wait dialog run only once.
-            if (_semaphoreSlim != null && _semaphoreSlim.CurrentCount == 0)
+            var semaphoreSlim = Interlocked.Exchange(ref _semaphoreSlim, null);
+            if (semaphoreSlim != null && semaphoreSlim.CurrentCount == 0)
             {
-                _semaphoreSlim.Release();
-                _semaphoreSlim.Dispose();
-                _semaphoreSlim = null;
+                semaphoreSlim.Release();
             }
         }
 
@@ -458,7 +463,7 @@ namespace NorlaLix.Application.Presenters.MainForm
             string messagePart1 = GetPartOfErrorMessageByStatus(databaseVersionStatus);
             string messagePart3 = CreateErrorMessageSuffix(isStoppingServicesInProgress, wasServicesSuccessfullyStopped);
 
-            return messagePart1 + messagePart3;
+            return messagePart1 + " " + messagePart3;
         }
 
         /// <summary>

@@ -299,7 +299,7 @@ namespace NorlaLix.Application.Presenters.Modules.DatasourceConfiguration
                         aConnection.Open();
                     }
 
-                    var cmd = aConnection.CreateCommand();
+                    using var cmd = aConnection.CreateCommand();
                     cmd.CommandType = System.Data.CommandType.Text;
                     cmd.CommandText = "SELECT Value FROM SystemParameters WHERE Name='APP_VERSION'";
                     var result = cmd.ExecuteScalar();
