@@ -127,7 +127,7 @@ namespace NorlaLix.Commons
         {
             if (DoesServiceExist(_serviceName))
             {
-                var sc = new ServiceController(_serviceName);
+                using var sc = new ServiceController(_serviceName);
                 sc.Start();
                 sc.WaitForStatus(ServiceControllerStatus.Running, Timeout);
             }
@@ -137,7 +137,7 @@ namespace NorlaLix.Commons
         {
             if (DoesServiceExist(_serviceName))
             {
-                var sc = new ServiceController(_serviceName);
+                using var sc = new ServiceController(_serviceName);
                 // Stop is only requested when the service accepts it. Otherwise the method returns
                 // quietly, so a caller cannot tell "not stoppable" from "stopped".
                 if (sc.CanStop)
@@ -156,7 +156,7 @@ namespace NorlaLix.Commons
         {
             if (DoesServiceExist(_serviceName))
             {
-                var sc = new ServiceController(_serviceName);
+                using var sc = new ServiceController(_serviceName);
                 int millisec1 = Environment.TickCount;
 
                 // No CanStop check is made here, unlike ServiceControllerStop. A service that
@@ -262,9 +262,14 @@ namespace NorlaLix.Commons
         private bool DoesServiceExist(string serviceName)
         {
             ServiceController[] services = ServiceController.GetServices();
-            // The name match is case-sensitive and ordinal, and it compares only ServiceName,
-            // never DisplayName.
-            return services.Any(serviceController => serviceController.ServiceName.Equals(serviceName));
+            // The name match ignores case, as the service manager's does, and it compares only
+            // ServiceName, never DisplayName.
+            var exists = services.Any(serviceController => serviceController.ServiceName.Equals(serviceName, StringComparison.OrdinalIgnoreCase));
+            foreach (var serviceController in services)
+            {
+                serviceController.Dispose();
+            }
+            return exists;
         }
 
         /// <summary>
@@ -296,11 +301,13 @@ namespace NorlaLix.Commons
             {
                 var query = "SELECT * FROM Win32_Service WHERE Name='" + EscapeWqlString(ServiceName) + "'";
 
-                var searcher = new ManagementObjectSearcher(query);
+                using var searcher = new ManagementObjectSearcher(query);
+                using var managementObjects = searcher.Get();
 
-                foreach (ManagementObject managementObject in searcher.Get())
+                foreach (ManagementObject managementObject in managementObjects)
                 {
                     returnCWindowsService = new CWindowsService(managementObject.Properties);
+                    managementObject.Dispose();
                 }
             }
             catch
@@ -362,7 +369,7 @@ namespace NorlaLix.Commons
         {
             try
             {
-                var serviceController = new ServiceController(_serviceName);
+                using var serviceController = new ServiceController(_serviceName);
 
                 switch (serviceController.Status)
                 {
@@ -371,9 +378,9 @@ namespace NorlaLix.Commons
                     case ServiceControllerStatus.Paused: return ServiceState.ServicePaused;
                     case ServiceControllerStatus.StopPending: return ServiceState.ServiceStopPending;
                     case ServiceControllerStatus.StartPending: return ServiceState.ServiceStartPending;
-                    // Every status not listed, including ContinuePending, is reported as
-                    // ServicePausePending.
-                    default: return ServiceState.ServicePausePending;
+                    case ServiceControllerStatus.ContinuePending: return ServiceState.ServiceContinuePending;
+                    case ServiceControllerStatus.PausePending: return ServiceState.ServicePausePending;
+                    default: return ServiceState.ServiceUnknowState;
                 }
             }
             catch
@@ -389,11 +396,11 @@ namespace NorlaLix.Commons
         }
 
         /// <summary>
-        /// cultureName is not used here. The texts come from WindowsServiceManagerLocalization in
-        /// whatever culture it currently holds.
+        /// The texts come from WindowsServiceManagerLocalization in the given culture.
         /// </summary>
         public void SetCulture(string cultureName)
         {
+            WindowsServiceManagerLocalization.Culture = new System.Globalization.CultureInfo(cultureName);
             CurrentlyServiceIsBusy = WindowsServiceManagerLocalization.CurrentlyServiceIsBusy;
             ServiceProgressStarting = WindowsServiceManagerLocalization.ServiceProgressStarting;
             ServiceProgressStopping = WindowsServiceManagerLocalization.ServiceProgressStopping;

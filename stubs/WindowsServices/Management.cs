@@ -52,7 +52,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         internal ManagementBaseObject()
         {
@@ -65,6 +65,11 @@ namespace System.Management
         {
             get { return Properties[propertyName].Value; }
             set { Properties[propertyName].Value = value; }
+        }
+
+        /// <summary>Holds nothing to release: the registry file is opened only while it is read.</summary>
+        public void Dispose()
+        {
         }
     }
 
@@ -126,7 +131,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -144,9 +149,13 @@ namespace System.Management
         {
             return _objects.GetEnumerator();
         }
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private static readonly Regex _query = new Regex(@"^\s*SELECT\s+\*\s+FROM\s+Win32_Service\s+WHERE\s+Name\s*=\s*'((?:[^'\\]|\\.)*)'\s*$", RegexOptions.IgnoreCase);
         private readonly string _queryString;
@@ -167,6 +176,10 @@ namespace System.Management
             if (service != null)
                 found.Add(new ManagementObject(service));
             return new ManagementObjectCollection(found);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

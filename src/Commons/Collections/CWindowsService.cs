@@ -63,10 +63,16 @@ namespace NorlaLix.Commons.Collections
                     var fileName = PathName.Replace("\"", "");
                     if (File.Exists(fileName))
                     {
-                        // This throws for a binary that is not a .NET assembly.
-                        // GetWindowsServiceInfo then catches the exception and returns an empty
-                        // object.
-                        Version = Assembly.ReflectionOnlyLoadFrom(fileName).GetName().Version.ToString();
+                        // A binary that is not a .NET assembly has no assembly version, so its
+                        // Version stays empty.
+                        try
+                        {
+                            Version = Assembly.ReflectionOnlyLoadFrom(fileName).GetName().Version.ToString();
+                        }
+                        catch (BadImageFormatException)
+                        {
+                            Version = "";
+                        }
                     }
                     else
                     {

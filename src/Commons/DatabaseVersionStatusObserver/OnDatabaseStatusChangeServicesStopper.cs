@@ -42,19 +42,28 @@ namespace NorlaLix.Commons.DatabaseVersionStatusObserver
             // to five minutes.
             Task.Factory.StartNew(() =>
             {
+                bool stop = false;
                 // Statuses that arrive while a stop is running are dropped entirely, and they do
-                // not update the last seen status.
-                if (!_isStoppingInProgress)
+                // not update the last seen status. The check and the start of a stop are made
+                // under one lock, so two statuses arriving together start one stop.
+                lock (_lockForStatusHandling)
                 {
-                    _currentDatabaseVersionStatus = databaseVersionStatus;
-
-                    // A status repeated on every 6-second tick triggers only one stop. Going back
-                    // to OK re-arms the check, so a later non-OK status stops the services again.
-                    if (databaseVersionStatus != DatabaseVersionStatus.OK && databaseVersionStatus != _lastDatabaseVersionStatus) //there has been some change in db status
+                    if (!_isStoppingInProgress)
                     {
-                        StopServices();
+                        _currentDatabaseVersionStatus = databaseVersionStatus;
+
+                        // A status repeated on every 6-second tick triggers only one stop. Going back
+                        // to OK re-arms the check, so a later non-OK status stops the services again.
+                        if (databaseVersionStatus != DatabaseVersionStatus.OK && databaseVersionStatus != _lastDatabaseVersionStatus) //there has been some change in db status
+                        {
+                            _isStoppingInProgress = stop = true;
+                        }
+                        _lastDatabaseVersionStatus = databaseVersionStatus;
                     }
-                    _lastDatabaseVersionStatus = databaseVersionStatus;
+                }
+                if (stop)
+                {
+                    StopServices();
                 }
             });
         }
@@ -79,9 +88,12 @@ namespace NorlaLix.Commons.DatabaseVersionStatusObserver
 
             try
             {
-                // WaitAll throws AggregateException if any stop task faulted. A five-minute
-                // timeout returns false without throwing, so it still counts as success.
-                Task.WaitAll(stoppingTasks.ToArray(), TimeSpan.FromMinutes(5));
+                // WaitAll throws AggregateException if any stop task faulted. A stop still running
+                // after five minutes counts as an error too.
+                if (!Task.WaitAll(stoppingTasks.ToArray(), TimeSpan.FromMinutes(5)))
+                {
+                    _isError = true;
+                }
             }
             catch (Exception)
             {
@@ -100,7 +112,11 @@ namespace NorlaLix.Commons.DatabaseVersionStatusObserver
         private void StopService(string serviceName)
         {
             var serviceManager = new WindowsServiceManager(serviceName);
-            serviceManager.StopService();
+            // A failed stop faults this task, so the stopping ends with an error.
+            if (!serviceManager.StopService())
+            {
+                throw serviceManager.LastException;
+            }
         }
 
         private void InvokeEvent(EventHandler<StoppingServicesEventArgs> handler)
@@ -143,6 +159,7 @@ namespace NorlaLix.Commons.DatabaseVersionStatusObserver
         /// </summary>
         private volatile bool _isStoppingInProgress;
         private volatile bool _isError;
+        private readonly object _lockForStatusHandling = new object();
         #endregion
     }
 }

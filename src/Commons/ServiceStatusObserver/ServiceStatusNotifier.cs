@@ -131,11 +131,13 @@ namespace NorlaLix.Commons.ServiceStatusObserver
             {
                 // The service name is joined straight into the WMI query text, so it has to be one
                 // of the fixed names below.
-                var query = new ManagementObjectSearcher("SELECT * FROM Win32_Service WHERE Name='" + serviceName + "'");
+                using var query = new ManagementObjectSearcher("SELECT * FROM Win32_Service WHERE Name='" + serviceName + "'");
+                using var services = query.Get();
                 // If no service matches, the loop body never runs and the default
                 // WindowsServiceInfo is returned.
-                foreach (ManagementObject service in query.Get())
-                    result = new WindowsServiceInfo(service.Properties);
+                foreach (ManagementObject service in services)
+                    using (service)
+                        result = new WindowsServiceInfo(service.Properties);
             }
             catch
             {

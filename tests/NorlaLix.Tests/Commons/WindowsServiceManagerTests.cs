@@ -36,6 +36,12 @@ namespace NorlaLix.Tests.Commons
             Assert.Equal(1720, service.ProcessId);
             Assert.True(service.AcceptStop);
             Assert.Equal(string.Empty, service.Version);
+
+            // An executable that is no .NET assembly, as most services' are, has no version.
+            TestEnvironment.SetService("RacsWebAppService", "PathName", "\"" + TestEnvironment.CopySample("Dratara.Racs.WebAppService.exe") + "\"");
+            service = new WindowsServiceManager("RacsWebAppService").WindowsService;
+            Assert.Equal(WindowsServiceManager.ServiceState.ServiceRunning, service.State);
+            Assert.Equal(string.Empty, service.Version);
         }
 
         [Fact]
