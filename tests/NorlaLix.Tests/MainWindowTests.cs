@@ -99,15 +99,15 @@ namespace NorlaLix.Tests
         public void TheTilesOfServicesThatAreNotInstalledAreHidden()
         {
             TestEnvironment.UseServiceRegistry("RacsIntegrationService", "RacsCommunicationServer", "RacsWebAppService");
-            TestEnvironment.CopySample("Dratara.Racs.CommunicationServer.exe");
-            WithMainWindow((form, container) =>
+            var communicationServer = TestEnvironment.CopySample("Dratara.Racs.CommunicationServer.exe");
+            TestEnvironment.InAnotherFolder(() => WithMainWindow((form, container) =>
             {
                 Assert.Equal(new[] { "tileCommunicationService", "tileDataSourceConfiguration", "tileIntegrationService", "tileWebAppService" },
                     TileNames(form));
-            });
+            }));
 
             TestEnvironment.UseServiceRegistry("RacsLicensingServer", "RacsCommunicationServer");
-            File.Delete(Path.Combine(Environment.CurrentDirectory, "Dratara.Racs.CommunicationServer.exe"));
+            File.Delete(communicationServer);
             WithMainWindow((form, container) => Assert.Equal(new[] { "tileDataSourceConfiguration", "tileLicenseService" }, TileNames(form)));
         }
 
@@ -259,10 +259,15 @@ namespace NorlaLix.Tests
                         Assert.Equal("Pokaż okno główne", TrayMenu(icon).Items[0].Text);
                         Assert.Contains("Init OnChangeLanguage.", information.Text);
 
+                        form.ShowErrorOnTop("Banner");
+                        var height = form.Height;
                         var combo = ChooseLanguage(form, "English", "flyoutButtonCancel");
 
                         Assert.Equal("pl", configuration.GetCultureName());
                         Assert.Equal("Polski", combo.EditValue.ToString());
+                        // The banner leaves while the flyout is open and is back after it, the window as high as before.
+                        Assert.Equal("Banner", Banner(form));
+                        Assert.Equal(height, form.Height);
                     }
                 });
             }

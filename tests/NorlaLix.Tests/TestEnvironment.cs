@@ -74,6 +74,21 @@ namespace NorlaLix.Tests
             registry.Save(path);
         }
 
+        /// <summary>Runs the body with another current folder than the program's, as a start from a shortcut has.</summary>
+        public static void InAnotherFolder(Action body)
+        {
+            var folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+        }
+
         /// <summary>Copies a sample config of an installed service beside the program; returns its path.</summary>
         public static string CopySample(string fileName)
         {

@@ -70,6 +70,8 @@ namespace NorlaLix.Tests.Commons
             notifier.RegisterObserver(observer);
             Assert.True(observer.Notified.Wait(TimeSpan.FromSeconds(15)), "no status within 15 s");
             notifier.UnregisterObserver(observer);
+            // Its timer stops, so that it reads the application's config no more while later tests write it.
+            ((System.Timers.Timer)typeof(ServiceStatusNotifier).GetField("_serviceStatusCheckTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(notifier)).Dispose();
             return observer.Statuses.ToDictionary(s => s.Module, s => s.Status);
         }
 

@@ -75,10 +75,9 @@ namespace NorlaLix.Tests.Modules
         {
             TestEnvironment.UseServiceRegistry();
             var config = TestEnvironment.CopySample("Dratara.Racs.CommunicationServer.exe.config");
-            // ConfigManager reads the program's own config by the executing assembly's file name
-            // from the current directory: NorlaLix.exe.config in the program, NorlaLix.dll.config
-            // in the tests' bin folder.
-            var programConfig = Path.GetFullPath(ConfigManager.ApplicationConfigFilePath.ExeConfigFilename);
+            // ConfigManager reads the program's own config beside the executing assembly,
+            // NorlaLix.exe.config, whatever the current folder.
+            var programConfig = ConfigManager.ApplicationConfigFilePath.ExeConfigFilename;
             var saved = File.Exists(programConfig) ? File.ReadAllText(programConfig) : null;
             var document = saved == null ? new XDocument(new XElement("configuration")) : XDocument.Parse(saved);
             var appSettings = document.Root.Element("appSettings");
@@ -89,7 +88,7 @@ namespace NorlaLix.Tests.Modules
             document.Save(programConfig);
             try
             {
-                Ui.Run(() =>
+                TestEnvironment.InAnotherFolder(() => Ui.Run(() =>
                 {
                     var page = CreatePage("RacsCommunicationServer");
                     Ui.Show(page);
@@ -100,7 +99,7 @@ namespace NorlaLix.Tests.Modules
                     page = CreatePage("RacsCommunicationServer");
                     Ui.Show(page);
                     Assert.Equal("racs-server:9102", Ui.Find<LabelControl>(page, "lblServiceAddressValue").Text);
-                });
+                }));
             }
             finally
             {

@@ -246,6 +246,10 @@ namespace NorlaLix.Tests.Modules
                 }, null);
                 Configure(grid, 262144, d => Assert.Equal("/data/polon", Ui.Find<TextEdit>(d, "txtConfigurationDataDirectoryPath").Text), null);
 
+                // A stored database interface port above the Int16 range opens as it is.
+                Settings.SetApplicationSettingByKey("PortVirtualControllerDatabaseInterfacePort", "40000");
+                Configure(grid, 256, d => Assert.Equal(40000m, Ui.Find<SpinEdit>(d, "spinPort").Value), null);
+
                 var zsrk = Expect(f => f is ZsrkVirtualControllerConfigurationDialog, d => Ui.Find<SimpleButton>(d, "cancelBtn").PerformClick());
                 ClickConfiguration(grid, 32768);
                 zsrk();

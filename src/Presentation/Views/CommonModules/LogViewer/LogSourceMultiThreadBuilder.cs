@@ -99,6 +99,7 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
         public void StartProcessing(String textFilePath)
         {
             _maxElements = 0;
+            _actualElement = 0;
             _middlesource = new Dictionary<int, List<CLogLine>>();
             OutputSource = new List<CLogLine>();
             _source = new Dictionary<int, List<string>>();
@@ -165,7 +166,7 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
 
             using (FileStream fs = new FileStream(textFilePath, FileMode.Open, FileAccess.Read))
             {
-                using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.ASCII))
+                using (StreamReader sr = new StreamReader(fs))
                 {
                     String s;
                     Int32 xx = 0;
@@ -234,7 +235,7 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
             {
                 if (!s.Equals(""))
                 {
-                    _actualElement = iterator;
+                    Interlocked.Increment(ref _actualElement);
                     if (ParentLine(s))
                     {
                         _middlesource[parameters.noofpack].Add(new CLogLine(s));

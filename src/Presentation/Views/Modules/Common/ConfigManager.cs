@@ -17,9 +17,9 @@ namespace NorlaLix.Presentation.Views.Modules.Common
 
                 var configFileMap = new ExeConfigurationFileMap();
 
-                // The map holds only the file name, not a full path, e.g. an assembly named
-                // Tool.exe maps to "Tool.exe.config".
-                configFileMap.ExeConfigFilename = executablePath.Name + ".config";
+                // The map holds the full path of the assembly's config, e.g. an assembly
+                // C:\Tool\Tool.exe maps to "C:\Tool\Tool.exe.config", whatever the current folder.
+                configFileMap.ExeConfigFilename = executablePath.FullName + ".config";
 
                 return configFileMap;
             }

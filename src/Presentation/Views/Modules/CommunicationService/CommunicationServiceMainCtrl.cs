@@ -136,7 +136,7 @@ namespace NorlaLix.Presentation.Views.Modules.CommunicationService
 
         private void LinkLabelConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var addressConfigurationForm = new IpAddressConfigurationForm();
+            using var addressConfigurationForm = new IpAddressConfigurationForm();
 
             try
             {
@@ -164,7 +164,7 @@ namespace NorlaLix.Presentation.Views.Modules.CommunicationService
 
         private void LinkLabelLicenseServiceConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var addressConfigurationForm = new IpAddressConfigurationForm();
+            using var addressConfigurationForm = new IpAddressConfigurationForm();
 
             try
             {

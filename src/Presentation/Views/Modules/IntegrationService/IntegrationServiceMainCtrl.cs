@@ -91,7 +91,7 @@ namespace NorlaLix.Presentation.Views.Modules.IntegrationService
 
 		private void LinkLabelConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			var addressConfigurationForm = new IpAddressConfigurationForm();
+			using var addressConfigurationForm = new IpAddressConfigurationForm();
 
 			try
 			{
@@ -161,7 +161,7 @@ namespace NorlaLix.Presentation.Views.Modules.IntegrationService
 
 		private void LinkLabelLicenseServiceConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			var addressConfigurationForm = new IpAddressConfigurationForm();
+			using var addressConfigurationForm = new IpAddressConfigurationForm();
 
 			try
 			{

@@ -97,7 +97,7 @@ namespace NorlaLix.Presentation.Views.Modules.LicenceService
 
         private void BtnConfigureServiceAddressClick(object sender, EventArgs e)
         {
-            var addressConfigurationForm = new IpAddressConfigurationForm();
+            using var addressConfigurationForm = new IpAddressConfigurationForm();
 
             try
             {

@@ -160,7 +160,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                         {
                             // These two types share the single local IP address setting, so saving
                             // from either dialog changes it for both.
-                            var dialog = new CommonVirtualControllerConfigurationDialog(GetSetting(VIRTUAL_CONTROLLER_LOCAL_IP_ADDRESS), controllerName);
+                            using var dialog = new CommonVirtualControllerConfigurationDialog(GetSetting(VIRTUAL_CONTROLLER_LOCAL_IP_ADDRESS), controllerName);
 
                             if (dialog.ShowDialog() == DialogResult.OK)
                             {
@@ -189,10 +189,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                                 allowReader = Convert.ToBoolean(GetSetting(OTIS_VIRTUAL_CONTROLLER_SECURITY_ALLOW_READER));
                             }
 
-                            // The port is read only when reader notifications are allowed.
-                            // Otherwise the dialog opens with 7080 even if a different port was
-                            // saved earlier.
-                            if (allowReader && GetSetting(OTIS_VIRTUAL_CONTROLLER_SECURITY_ALLOW_READER) != string.Empty)
+                            // The port is read only when reader notifications are allowed and a
+                            // port is stored. Otherwise the dialog opens with 7080.
+                            if (allowReader && GetSetting(OTIS_VIRTUAL_CONTROLLER_SECURITY_PORT) != string.Empty)
                             {
                                 // The stored port must parse as Int16. Values above 32767 make
                                 // Convert.ToInt16 throw OverflowException, and non-numeric text
@@ -200,7 +199,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                                 port = Convert.ToInt16(GetSetting(OTIS_VIRTUAL_CONTROLLER_SECURITY_PORT));
                             }
 
-                            var dialog = new OtisVirtualControllerConfigurationDialog(ip, port, allowReader, controllerName);
+                            using var dialog = new OtisVirtualControllerConfigurationDialog(ip, port, allowReader, controllerName);
 
                             // Keys are written only on OK and one call at a time. If a later
                             // SaveSetting throws, the keys written before it keep their new
@@ -216,7 +215,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                         break;
                     case 32:
                         {
-                            var dialog = new GalaxyVirtualControllerConfigurationDialog(
+                            using var dialog = new GalaxyVirtualControllerConfigurationDialog(
                                 GetSetting(GALAXY_CONFIGURATION_DATA_DIRECTORY_PATH),
                                 controllerName
                             );
@@ -253,7 +252,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                                 useTls = Convert.ToBoolean(GetSetting(KEY_DEPOSITOR_TERMINAL_USE_TLS));
                             }
 
-                            var dialog = new KeyDepositorControllerConfigurationDialog(ip, port, string.Empty, password, useTls, controllerName);
+                            using var dialog = new KeyDepositorControllerConfigurationDialog(ip, port, string.Empty, password, useTls, controllerName);
                             if (dialog.ShowDialog() == DialogResult.OK)
                             {
                                 SaveSetting(KEY_DEPOSITOR_TERMINAL_IP_ADDRESS, dialog.SelectedIpAddress);
@@ -272,9 +271,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                             string ip = GetSetting(PORT_VIRTUAL_CONTROLLER_DATABASE_INTERFACE_ADDRESS);
                             if (GetSetting(PORT_VIRTUAL_CONTROLLER_DATABASE_INTERFACE_PORT) != string.Empty)
                             {
-                                // The local is an int, but parsing goes through Int16, so the
-                                // stored port is still limited to the Int16 range.
-                                port = Convert.ToInt16(GetSetting(PORT_VIRTUAL_CONTROLLER_DATABASE_INTERFACE_PORT));
+                                port = Convert.ToInt32(GetSetting(PORT_VIRTUAL_CONTROLLER_DATABASE_INTERFACE_PORT));
                             }
                             string automaticSynchronization = string.Empty;
                             string automaticSynchronizationChangesMonitoring = string.Empty;
@@ -291,7 +288,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                             }
 
 
-                            var dialog = new PortVirtualControllerConfigurationDialog(ip, port, controllerName, automaticSynchronization, automaticSynchronizationChangesMonitoring);
+                            using var dialog = new PortVirtualControllerConfigurationDialog(ip, port, controllerName, automaticSynchronization, automaticSynchronizationChangesMonitoring);
 
                             if (dialog.ShowDialog() == DialogResult.OK)
                             {
@@ -361,7 +358,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                             }
 
 
-                            var dialog = new KoneVirtualControllerConfigurationDialog(
+                            using var dialog = new KoneVirtualControllerConfigurationDialog(
                                 apiAddress,
                                 apiKey,
                                 apiUserName,
@@ -404,7 +401,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
 
                             string courtCode = GetSetting(ZRSK_VIRTUAL_CONTROLLER_COURT_CODE);
 
-                            var dialog = new ZsrkVirtualControllerConfigurationDialog(
+                            using var dialog = new ZsrkVirtualControllerConfigurationDialog(
                                 eventRegisterGatewayAddress,
                                 eventStatusGatewayAddress,
                                 gatewayUser,
@@ -449,7 +446,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                                 port = Convert.ToInt16(GetSetting(KONEGROUP_PORT));
                             }
 
-                            var dialog = new KoneGroupVirtualControllerConfigurationDialog(
+                            using var dialog = new KoneGroupVirtualControllerConfigurationDialog(
                                 (byte)byteOrder,
                                 koneRemoteCallGiving,
                                 koneGroupController,
@@ -474,6 +471,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
                         {
                             SaveSetting(POLON6000_CONFIGURATION_DATA_DIRECTORY_PATH, polonDialog.ConfigurationDataDirectoryPath);
                         }
+                        polonDialog.Dispose();
                         break;
                     // Any type that passes IsVirtualControllerConfigurable is listed in the grid,
                     // so it needs a case here. Otherwise clicking its configuration link throws
@@ -776,7 +774,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
 
         private void LinkLabelConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = new IpAddressConfigurationForm();
+            using var form = new IpAddressConfigurationForm();
             try
             {
                 // The address is read before the dialog opens. If that read throws, the dialog is
@@ -798,7 +796,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
 
         private void LinkLabelLicenseServiceConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = new IpAddressConfigurationForm();
+            using var form = new IpAddressConfigurationForm();
             try
             {
                 form.AddressWithPort = SystemSettingsHelper.LicenseServerConfigManager.WebServiceAddress;
@@ -820,7 +818,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
 
         private void LinkLabelVirtualControllerSecurityModeConfiguration_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = new SecurityModeConfigureForm();
+            using var form = new SecurityModeConfigureForm();
             try
             {
                 form.SecurityMode = SystemSettingsHelper.VirtualControllerConfigurationManager.SecurityMode;
@@ -840,7 +838,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualControllerService
 
         private void LinkLabelAdditionalIdentificationDataConfiguration_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var form = new IdentificationDataConfigureForm();
+            using var form = new IdentificationDataConfigureForm();
 
             try
             {

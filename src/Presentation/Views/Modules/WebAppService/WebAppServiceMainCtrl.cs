@@ -98,7 +98,7 @@ namespace NorlaLix.Presentation.Views.Modules.WebAppService
 
         private void LinkLabelWebSiteConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var addressConfigurationForm = new IpAddressConfigurationForm();
+            using var addressConfigurationForm = new IpAddressConfigurationForm();
 
             try
             {
@@ -126,7 +126,7 @@ namespace NorlaLix.Presentation.Views.Modules.WebAppService
 
         private void LinkLabelIntegrationServiceConfigurationLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            var addressConfigurationForm = new IpAddressConfigurationForm();
+            using var addressConfigurationForm = new IpAddressConfigurationForm();
 
             try
             {

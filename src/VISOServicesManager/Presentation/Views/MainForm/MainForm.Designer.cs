@@ -241,7 +241,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
             // tileCommunicationService
             // 
             this.tileCommunicationService.Document = this.documentCommunicationService;
-            tileItemElement3.Text = "Licence service";
+            tileItemElement3.Text = "Communication service";
             tileItemElement3.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.BottomLeft;
             this.tileCommunicationService.Elements.Add(tileItemElement3);
             tileItemElement4.AnimateTransition = DevExpress.Utils.DefaultBoolean.False;

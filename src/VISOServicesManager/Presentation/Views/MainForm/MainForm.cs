@@ -178,7 +178,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
                 OpenSourceFormTitleText = GeneralLocalization.OpenSourceLicensesFormCaption
             };
 
-            var viewForm = new NorlaLix.Presentation.Views.AboutViewForm(localizationTool)
+            using var viewForm = new NorlaLix.Presentation.Views.AboutViewForm(localizationTool)
             {
                 Text = GeneralLocalization.AboutViewCaption,
                 StartPosition = FormStartPosition.CenterParent
@@ -203,9 +203,8 @@ namespace VISOServicesManager.Presentation.Views.MainForm
                 tileIntegrationService.Visible = false;
             }
 
-            // The communication tile needs both the registered service and the executable. The
-            // relative path is resolved against the current working directory, not the program's
-            // folder.
+            // The communication tile needs both the registered service and the executable beside
+            // the program.
             if (DoesServiceExist("RacsCommunicationServer") == false || ExecutableForCommunicationServerFileExist() == false)
             {
                 tileCommunicationService.Visible = false;
@@ -229,7 +228,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
 
         private bool ExecutableForCommunicationServerFileExist()
         {
-            return File.Exists("Dratara.Racs.CommunicationServer.exe");
+            return File.Exists(AppDomain.CurrentDomain.BaseDirectory + "Dratara.Racs.CommunicationServer.exe");
         }
 
         private bool DoesServiceExist(string serviceName)
@@ -442,9 +441,12 @@ namespace VISOServicesManager.Presentation.Views.MainForm
             else if (e.ContentContainer is Flyout)
             {
                 _isFlayoutActivated = true;
-                // The banner is removed without changing Height.
+                // The banner is removed and the form shrunk by its height.
                 // RestoreBottomPanelAndErrorLabelIfNeeded adds it back when the flyout closes.
-                Controls.Remove(_errorLabel);
+                if (IsErrorLabelDisplayed())
+                {
+                    RemoveErrorLabelFromViewAndPrepareView();
+                }
                 windowsUIView1.BackgroundImage = ApplicationBackground.GetBackground1();
             }
             else
@@ -526,7 +528,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
 
         private void GoToDrataraWebsite()
         {
-            var process = new System.Diagnostics.Process { StartInfo = { UseShellExecute = true } };
+            using var process = new System.Diagnostics.Process { StartInfo = { UseShellExecute = true } };
 
             // Only the "en" culture gets the "/en/" path; every other code opens the site root.
             var additionalText = SelectedCultureCode.Equals("en") ? "/en/" : "";
