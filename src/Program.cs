@@ -47,16 +47,16 @@ namespace NorlaLix
 
 
             
-            var epp = Bootstrapper.Bootstrapper.Bootsrapp();
+            var serviceContainer = Bootstrapper.Bootstrapper.Bootsrapp();
 
             // Both notifiers start before the administrator check, so they also run briefly in a
             // process that only relaunches itself.
-            ServiceStatusNotifier.Instance.Init(epp);
+            ServiceStatusNotifier.Instance.Init(serviceContainer);
             ServiceStatusNotifier.Instance.Start();
             // The observer is registered before Init and Start, so it is already listening when
             // the first database version status arrives.
             DatabaseVersionStatusNotifier.Instance.RegisterObserver(OnDatabaseStatusChangeServicesStopper.Instance);
-            DatabaseVersionStatusNotifier.Instance.Init(epp);
+            DatabaseVersionStatusNotifier.Instance.Init(serviceContainer);
             DatabaseVersionStatusNotifier.Instance.Start();
 
             // The culture is set before ProcessIcon is created, so the tooltip and menu texts use
@@ -65,7 +65,7 @@ namespace NorlaLix
 
             if (Commons.Configuration.SystemSettingsHelper.IsUserAdministrator())
             {
-                using (var pi = new ProcessIcon(epp))
+                using (var pi = new ProcessIcon(serviceContainer))
                 {
                     pi.Display();
                     Logger.Info("========================================");
@@ -115,8 +115,8 @@ namespace NorlaLix
             var assemblyInfo = new AssemblyInfoHelper(Assembly.GetExecutingAssembly());
             // The assembly GUID serves as the instance name, so every copy of this build checks
             // the same name.
-            SingleGlobalInstance _sw = new SingleGlobalInstance(assemblyInfo.Guid.ToString());
-            return _sw.AlreadyRunning();
+            SingleGlobalInstance singleGlobalInstance = new SingleGlobalInstance(assemblyInfo.Guid.ToString());
+            return singleGlobalInstance.AlreadyRunning();
         }
 
         private static void ShowAlreadyRunningMessage()

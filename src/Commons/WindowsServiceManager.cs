@@ -157,18 +157,18 @@ namespace NorlaLix.Commons
             if (DoesServiceExist(_serviceName))
             {
                 using var sc = new ServiceController(_serviceName);
-                int millisec1 = Environment.TickCount;
+                int millisecBeforeStop = Environment.TickCount;
 
                 // No CanStop check is made here, unlike ServiceControllerStop. A service that
                 // cannot stop, or is already stopped, throws from Stop.
                 sc.Stop();
                 sc.WaitForStatus(ServiceControllerStatus.Stopped, Timeout);
 
-                int millisec2 = Environment.TickCount;
+                int millisecAfterStop = Environment.TickCount;
                 // Example: with a 60000 ms budget and a stop that took 15000 ms, the start wait
                 // gets 45000 ms. If the stop used the whole budget, the remainder is zero or
                 // negative.
-                TimeSpan timeout = TimeSpan.FromMilliseconds(_timeoutMilliseconds - (millisec2 - millisec1));
+                TimeSpan timeout = TimeSpan.FromMilliseconds(_timeoutMilliseconds - (millisecAfterStop - millisecBeforeStop));
 
                 sc.Start();
 

@@ -43,9 +43,7 @@ namespace NorlaLix.Commons.Configuration
         {
             string configFilename = GetConfigFilePath();
 
-            string webServiceAddress = LoadConfigFromCustomLocation(configFilename);
-
-            return webServiceAddress;
+            return LoadConfigFromCustomLocation(configFilename);
         }
 
         /// <summary>

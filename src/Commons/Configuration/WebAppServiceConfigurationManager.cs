@@ -54,8 +54,7 @@ namespace NorlaLix.Commons.Configuration
             // A missing key makes the indexer return null, so .Value throws.
             var address = settings["VisoWebAppAddress"].Value;
             var port = settings["VisoWebAppPort"].Value;
-            string addressWithPort = "{0}:{1}".FormatWith(address, port);
-            return addressWithPort;
+            return "{0}:{1}".FormatWith(address, port);
         }
 
         private KeyValueConfigurationCollection GetSettings()

@@ -13,13 +13,13 @@ namespace NorlaLix.Commons.DatabaseVersionStatusObserver
         /// <summary>
         /// Calls the specific observer method.
         /// </summary>
-        /// <param name="dbVersion">Database version status.</param>
-        public void Notify(DatabaseVersionStatus dbVersion)
+        /// <param name="databaseVersionStatus">Database version status.</param>
+        public void Notify(DatabaseVersionStatus databaseVersionStatus)
         {
             // Looping over a copy lets an observer register or unregister during notification
             // without breaking the loop.
             foreach (var observer in _observers.ToList())
-                observer.UpdateDatabaseVersionStatus(dbVersion);
+                observer.UpdateDatabaseVersionStatus(databaseVersionStatus);
         }
 
         /// <summary>
