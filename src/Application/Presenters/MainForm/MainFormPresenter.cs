@@ -286,26 +286,26 @@ namespace NorlaLix.Application.Presenters.MainForm
                 // The build timestamp comes from the PE header of the calling assembly's file. The
                 // first 2048 bytes are enough to reach the header fields read below.
                 string fileName = Assembly.GetCallingAssembly().Location;
-                byte[] b = new byte[2048];
-                System.IO.Stream s = null;
+                byte[] headerBytes = new byte[2048];
+                System.IO.Stream stream = null;
                 try
                 {
-                    s = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    s.Read(b, 0, 2048);
+                    stream = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                    stream.Read(headerBytes, 0, 2048);
                 }
                 finally
                 {
-                    if (s != null)
+                    if (stream != null)
                     {
-                        s.Close();
+                        stream.Close();
                     }
                 }
 
                 // Offset 60 holds the position of the PE signature, and the 32-bit link timestamp
                 // sits 8 bytes after it. For example, an offset of 128 gives a timestamp read at
                 // byte 136.
-                int offset = BitConverter.ToInt32(b, 60);
-                int secondsSince1970 = BitConverter.ToInt32(b, offset + 8);
+                int offset = BitConverter.ToInt32(headerBytes, 60);
+                int secondsSince1970 = BitConverter.ToInt32(headerBytes, offset + 8);
                 // The timestamp counts seconds since 1970-01-01. It is added without any time-zone
                 // conversion.
                 DateTime datetime1970 = new DateTime(1970, 1, 1, 0, 0, 0);
@@ -460,10 +460,10 @@ namespace NorlaLix.Application.Presenters.MainForm
         private string CreateDatabaseVersionStatusErrorMessage(DatabaseVersionStatus databaseVersionStatus,
                                                                bool isStoppingServicesInProgress, bool wasServicesSuccessfullyStopped)
         {
-            string messagePart1 = GetPartOfErrorMessageByStatus(databaseVersionStatus);
-            string messagePart3 = CreateErrorMessageSuffix(isStoppingServicesInProgress, wasServicesSuccessfullyStopped);
+            string prefix = GetPartOfErrorMessageByStatus(databaseVersionStatus);
+            string suffix = CreateErrorMessageSuffix(isStoppingServicesInProgress, wasServicesSuccessfullyStopped);
 
-            return messagePart1 + " " + messagePart3;
+            return prefix + " " + suffix;
         }
 
         /// <summary>

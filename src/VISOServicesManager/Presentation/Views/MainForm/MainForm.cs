@@ -129,7 +129,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
 
         private WindowsUIViewCore.DelegateAction CreateShowLanguageChangeFlyoutAction()
         {
-            var delegateAction = new WindowsUIViewCore.DelegateAction(CanExecuteFunction, ActionFunction)
+            return new WindowsUIViewCore.DelegateAction(CanExecuteFunction, ShowLanguageChangeFlyoutFunction)
                                      {
                                          Caption = "Change language",
                                          Type = WindowsUIViewCore.ActionType.Context,
@@ -137,12 +137,11 @@ namespace VISOServicesManager.Presentation.Views.MainForm
                                          ImageOptions = { SvgImage = Properties.Resources.language },
                                          Behavior = WindowsUIViewCore.ActionBehavior.HideBarOnClick
                                      };
-            return delegateAction;
         }
 
         private WindowsUIViewCore.DelegateAction CreateAboutViewFlyoutAction()
         {
-            var delegateAction = new WindowsUIViewCore.DelegateAction(CanExecuteFunction, ShowAboutViewFunction)
+            return new WindowsUIViewCore.DelegateAction(CanExecuteFunction, ShowAboutViewFunction)
             {
                 Caption = "About",
                 Type = WindowsUIViewCore.ActionType.Context,
@@ -150,7 +149,6 @@ namespace VISOServicesManager.Presentation.Views.MainForm
                 ImageOptions = { SvgImage = Properties.Resources.about },
                 Behavior = WindowsUIViewCore.ActionBehavior.HideBarOnClick
             };
-            return delegateAction;
         }
 
         private bool CanExecuteFunction()
@@ -158,7 +156,7 @@ namespace VISOServicesManager.Presentation.Views.MainForm
             return true;
         }
 
-        private void ActionFunction()
+        private void ShowLanguageChangeFlyoutFunction()
         {
             windowsUIView1.ActivateContainer(LanguageControlFlyout);
         }
