@@ -61,11 +61,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			{
 				// Null when the editor holds no value. OkBtn_Click treats null like an empty
 				// string.
-				return ((BaseEdit)txtEventRegisterGatewayAddress).EditValue?.ToString();
+				return txtEventRegisterGatewayAddress.EditValue?.ToString();
 			}
 			private set
 			{
-				((BaseEdit)txtEventRegisterGatewayAddress).EditValue = value;
+				txtEventRegisterGatewayAddress.EditValue = value;
 			}
 		}
 
@@ -73,11 +73,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		{
 			get
 			{
-				return ((BaseEdit)txtEventStatusGatewayAddress).EditValue?.ToString();
+				return txtEventStatusGatewayAddress.EditValue?.ToString();
 			}
 			private set
 			{
-				((BaseEdit)txtEventStatusGatewayAddress).EditValue = value;
+				txtEventStatusGatewayAddress.EditValue = value;
 			}
 		}
 
@@ -85,11 +85,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		{
 			get
 			{
-				return ((BaseEdit)txtGatewayUser).EditValue?.ToString();
+				return txtGatewayUser.EditValue?.ToString();
 			}
 			private set
 			{
-				((BaseEdit)txtGatewayUser).EditValue = value;
+				txtGatewayUser.EditValue = value;
 			}
 		}
 
@@ -97,11 +97,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		{
 			get
 			{
-				return ((BaseEdit)txtGatewayPassword).EditValue?.ToString();
+				return txtGatewayPassword.EditValue?.ToString();
 			}
 			private set
 			{
-				((BaseEdit)txtGatewayPassword).EditValue = value;
+				txtGatewayPassword.EditValue = value;
 			}
 		}
 
@@ -109,11 +109,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		{
 			get
 			{
-				return ((BaseEdit)txtCourtCode).EditValue?.ToString();
+				return txtCourtCode.EditValue?.ToString();
 			}
 			private set
 			{
-				((BaseEdit)txtCourtCode).EditValue = value;
+				txtCourtCode.EditValue = value;
 			}
 		}
 
@@ -130,26 +130,26 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			GatewayPassword = gatewayPassword;
 			CourtCode = courtCode;
 			this.Closing += OnClosing;
-			((Control)this).Text = formCaption;
+			Text = formCaption;
 			base.StartPosition = FormStartPosition.CenterParent;
 		}
 
 		private void LocalizeView()
 		{
-			((Control)saveBtn).Text = VirtualControllerConfigurationViewLocalization.ButtonSave;
-			((Control)cancelBtn).Text = VirtualControllerConfigurationViewLocalization.ButtonCancel;
-			((BaseLayoutItem)itemEventRegisterGatewayAddress).Text = VirtualControllerServiceViewLocalization.ZsrkEventRegisterGatewayAddressCaption + ":";
-			((BaseLayoutItem)itemEventStatusGatewayAddress).Text = VirtualControllerServiceViewLocalization.ZsrkEventStatusGatewayAddressCaption + ":";
-			((BaseLayoutItem)itemGatewayUser).Text = VirtualControllerServiceViewLocalization.ZsrkGatewayUserCaption + ":";
-			((BaseLayoutItem)itemGatewayPassword).Text = VirtualControllerServiceViewLocalization.ZsrkGatewayPasswordCaption + ":";
-			((BaseLayoutItem)itemCourtCode).Text = VirtualControllerServiceViewLocalization.ZsrkCourtCodeCaption + ":";
+			saveBtn.Text = VirtualControllerConfigurationViewLocalization.ButtonSave;
+			cancelBtn.Text = VirtualControllerConfigurationViewLocalization.ButtonCancel;
+			itemEventRegisterGatewayAddress.Text = VirtualControllerServiceViewLocalization.ZsrkEventRegisterGatewayAddressCaption + ":";
+			itemEventStatusGatewayAddress.Text = VirtualControllerServiceViewLocalization.ZsrkEventStatusGatewayAddressCaption + ":";
+			itemGatewayUser.Text = VirtualControllerServiceViewLocalization.ZsrkGatewayUserCaption + ":";
+			itemGatewayPassword.Text = VirtualControllerServiceViewLocalization.ZsrkGatewayPasswordCaption + ":";
+			itemCourtCode.Text = VirtualControllerServiceViewLocalization.ZsrkCourtCodeCaption + ":";
 		}
 
 		private void OnClosing(object sender, CancelEventArgs e)
 		{
-			// Zero is DialogResult.None. A close attempted while no result is set is refused, so
+			// A close attempted while no result is set is refused, so
 			// the buttons must set a result before they call Close.
-			if ((int)base.DialogResult == 0)
+			if (base.DialogResult == DialogResult.None)
 			{
 				e.Cancel = true;
 			}
@@ -188,7 +188,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		/// </summary>
 		private bool ValidateAddress(string parameterName, string uri)
 		{
-			string text;
+			string errorMessage;
 			try
 			{
 				EndpointAddress endpointAddress = new EndpointAddress(uri);
@@ -196,9 +196,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			}
 			catch (Exception ex)
 			{
-				text = ex.GetLastInnerException().Message;
+				errorMessage = ex.GetLastInnerException().Message;
 			}
-			XtraMessageBox.Show(parameterName + ": " + text, VirtualControllerServiceViewLocalization.AddressValidationCaption);
+			XtraMessageBox.Show(parameterName + ": " + errorMessage, VirtualControllerServiceViewLocalization.AddressValidationCaption);
 			return false;
 		}
 
@@ -272,11 +272,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			// 
 			// cancelBtn
 			// 
-			((DevExpress.XtraEditors.BaseButton)this.cancelBtn).DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.cancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cancelBtn.Location = new System.Drawing.Point(408, 271);
 			this.cancelBtn.Name = "cancelBtn";
 			this.cancelBtn.Size = new System.Drawing.Size(94, 22);
-			((DevExpress.XtraEditors.BaseControl)this.cancelBtn).StyleController = this.layoutControl1;
+			this.cancelBtn.StyleController = this.layoutControl1;
 			this.cancelBtn.TabIndex = 6;
 			this.cancelBtn.Text = "cancel";
 			this.cancelBtn.Click += new System.EventHandler(this.CancelBtn_Click);
@@ -285,11 +285,11 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			// 
 			this.saveBtn.Appearance.BackColor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Success;
 			this.saveBtn.Appearance.Options.UseBackColor = true;
-			((DevExpress.XtraEditors.BaseButton)this.saveBtn).DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.saveBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.saveBtn.Location = new System.Drawing.Point(310, 271);
 			this.saveBtn.Name = "saveBtn";
 			this.saveBtn.Size = new System.Drawing.Size(94, 22);
-			((DevExpress.XtraEditors.BaseControl)this.saveBtn).StyleController = this.layoutControl1;
+			this.saveBtn.StyleController = this.layoutControl1;
 			this.saveBtn.TabIndex = 5;
 			this.saveBtn.Text = "ok";
             this.saveBtn.Click += new System.EventHandler(this.OkBtn_Click);
@@ -299,9 +299,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			this.txtGatewayUser.EditValue = "";
 			this.txtGatewayUser.Location = new System.Drawing.Point(186, 189);
 			this.txtGatewayUser.Name = "txtGatewayUser";
-			((DevExpress.XtraEditors.Repository.RepositoryItem)this.txtGatewayUser.Properties).NullText = "[EditValue is null]";
+			this.txtGatewayUser.Properties.NullText = "[EditValue is null]";
 			this.txtGatewayUser.Size = new System.Drawing.Size(314, 20);
-			((DevExpress.XtraEditors.BaseControl)this.txtGatewayUser).StyleController = this.layoutControl1;
+			this.txtGatewayUser.StyleController = this.layoutControl1;
 			this.txtGatewayUser.TabIndex = 4;
 			// 
 			// txtGatewayPassword
@@ -309,10 +309,10 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			this.txtGatewayPassword.EditValue = "";
 			this.txtGatewayPassword.Location = new System.Drawing.Point(186, 217);
 			this.txtGatewayPassword.Name = "txtGatewayPassword";
-			((DevExpress.XtraEditors.Repository.RepositoryItem)this.txtGatewayPassword.Properties).NullText = "[EditValue is null]";
+			this.txtGatewayPassword.Properties.NullText = "[EditValue is null]";
 			this.txtGatewayPassword.Properties.UseSystemPasswordChar = true;
 			this.txtGatewayPassword.Size = new System.Drawing.Size(314, 20);
-			((DevExpress.XtraEditors.BaseControl)this.txtGatewayPassword).StyleController = this.layoutControl1;
+			this.txtGatewayPassword.StyleController = this.layoutControl1;
 			this.txtGatewayPassword.TabIndex = 4;
 			// 
 			// txtEventRegisterGatewayAddress
@@ -320,9 +320,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			this.txtEventRegisterGatewayAddress.EditValue = "";
 			this.txtEventRegisterGatewayAddress.Location = new System.Drawing.Point(186, 4);
 			this.txtEventRegisterGatewayAddress.Name = "txtEventRegisterGatewayAddress";
-			((DevExpress.XtraEditors.Repository.RepositoryItem)this.txtEventRegisterGatewayAddress.Properties).NullText = "[EditValue is null]";
+			this.txtEventRegisterGatewayAddress.Properties.NullText = "[EditValue is null]";
 			this.txtEventRegisterGatewayAddress.Size = new System.Drawing.Size(314, 90);
-			((DevExpress.XtraEditors.BaseControl)this.txtEventRegisterGatewayAddress).StyleController = this.layoutControl1;
+			this.txtEventRegisterGatewayAddress.StyleController = this.layoutControl1;
 			this.txtEventRegisterGatewayAddress.TabIndex = 4;
 			// 
 			// txtEventStatusGatewayAddress
@@ -330,9 +330,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			this.txtEventStatusGatewayAddress.EditValue = "";
 			this.txtEventStatusGatewayAddress.Location = new System.Drawing.Point(186, 102);
 			this.txtEventStatusGatewayAddress.Name = "txtEventStatusGatewayAddress";
-			((DevExpress.XtraEditors.Repository.RepositoryItem)this.txtEventStatusGatewayAddress.Properties).NullText = "[EditValue is null]";
+			this.txtEventStatusGatewayAddress.Properties.NullText = "[EditValue is null]";
 			this.txtEventStatusGatewayAddress.Size = new System.Drawing.Size(314, 79);
-			((DevExpress.XtraEditors.BaseControl)this.txtEventStatusGatewayAddress).StyleController = this.layoutControl1;
+			this.txtEventStatusGatewayAddress.StyleController = this.layoutControl1;
 			this.txtEventStatusGatewayAddress.TabIndex = 4;
 			// 
 			// txtCourtCode
@@ -340,9 +340,9 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			this.txtCourtCode.EditValue = "";
 			this.txtCourtCode.Location = new System.Drawing.Point(186, 245);
 			this.txtCourtCode.Name = "txtCourtCode";
-			((DevExpress.XtraEditors.Repository.RepositoryItem)this.txtCourtCode.Properties).NullText = "[EditValue is null]";
+			this.txtCourtCode.Properties.NullText = "[EditValue is null]";
 			this.txtCourtCode.Size = new System.Drawing.Size(314, 20);
-			((DevExpress.XtraEditors.BaseControl)this.txtCourtCode).StyleController = this.layoutControl1;
+			this.txtCourtCode.StyleController = this.layoutControl1;
 			this.txtCourtCode.TabIndex = 4;
 			// 
 			// layoutControlGroup1
