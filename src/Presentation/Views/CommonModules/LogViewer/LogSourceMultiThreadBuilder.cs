@@ -169,14 +169,14 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
                 using (StreamReader sr = new StreamReader(fs))
                 {
                     String s;
-                    Int32 xx = 0;
+                    Int32 lineNumber = 0;
                     while ((s = sr.ReadLine()) != null)
                     {
-                        xx++;
+                        lineNumber++;
                         // Progress is a percentage, e.g. line 250 of 1000 gives 25;
                         // countLinesFromFile is at least 1 here because a line was just read.
-                        _progerss = ((xx) * 100) / countLinesFromFile;
-                        _actualElement = (xx);
+                        _progerss = ((lineNumber) * 100) / countLinesFromFile;
+                        _actualElement = (lineNumber);
                         if (!s.Equals(""))
                         {
                             if (ParentLine(s))
@@ -210,10 +210,10 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
                 sourcelist = new List<string>();
                 noofpack = 0;
             }
-            public Cparams(List<String> input1, Int32 input2)
+            public Cparams(List<String> lines, Int32 packNumber)
             {
-                sourcelist = input1;
-                noofpack = input2;
+                sourcelist = lines;
+                noofpack = packNumber;
             }
 
             public List<String> sourcelist { get; set; }
@@ -277,8 +277,8 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
         }
 
         /// <summary>
-        /// Fills ranges 1 to 3 with count+1 lines each and puts all remaining lines in range 4,
-        /// e.g. 1003 lines with count 250 gives 251, 251, 251 and 250.
+        /// Fills range 1 with count+1 lines, ranges 2 and 3 with count lines each and puts all
+        /// remaining lines in range 4, e.g. 1003 lines with count 250 gives 251, 250, 250 and 252.
         /// </summary>
         private void PaczkujDane(Int32 countLinesFromFile, String textFilePath)
         {
@@ -300,8 +300,8 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
                     if (counter != 4)
                     {
                         _source[counter].Add(line);
-                        // counter2 starts at 0 and is only reset after it reaches count, so each
-                        // of the first three ranges holds count+1 lines.
+                        // counter2 starts at 0, and at 1 after each reset, so the first range
+                        // holds count+1 lines and the next two count lines.
                         if (counter2 == count)
                         {
                             counter++;
