@@ -232,8 +232,7 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue(object value)
         {
-            decimal number = Value;
-            _spin.Value = Math.Max(_spin.Minimum, Math.Min(_spin.Maximum, number));
+            _spin.Value = Math.Max(_spin.Minimum, Math.Min(_spin.Maximum, Value));
         }
 
         protected override void ApplyProperties()

@@ -194,7 +194,7 @@ namespace DevExpress.XtraGrid
             foreach (var column in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 var link = column.ColumnEdit as RepositoryItemHyperLinkEdit;
-                DataGridViewColumn gridColumn = link != null ? new DataGridViewLinkColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                DataGridViewColumn gridColumn = link != null ? new DataGridViewLinkColumn() : new DataGridViewTextBoxColumn();
                 gridColumn.Name = column.Name ?? column.FieldName;
                 gridColumn.DataPropertyName = column.FieldName;
                 gridColumn.HeaderText = column.OptionsColumn.ShowCaption ? column.Caption : string.Empty;

@@ -40,7 +40,7 @@ namespace DevExpress.Utils.Svg
 
         public string SvgText => Encoding.UTF8.GetString(_data);
 
-        /// <summary>A placeholder bitmap of the given size (a rounded grey square).</summary>
+        /// <summary>A placeholder bitmap of the given size (a grey circle).</summary>
         public Image Render(Size size)
         {
             var bitmap = new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height));
