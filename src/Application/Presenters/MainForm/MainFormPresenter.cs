@@ -308,9 +308,9 @@ namespace NorlaLix.Application.Presenters.MainForm
                 int secondsSince1970 = BitConverter.ToInt32(headerBytes, offset + 8);
                 // The timestamp counts seconds since 1970-01-01. It is added without any time-zone
                 // conversion.
-                DateTime datetime1970 = new DateTime(1970, 1, 1, 0, 0, 0);
-                datetime1970 = datetime1970.AddSeconds(secondsSince1970);
-                _productReleaseDate = datetime1970.ToShortDateString();
+                DateTime releaseDate = new DateTime(1970, 1, 1, 0, 0, 0);
+                releaseDate = releaseDate.AddSeconds(secondsSince1970);
+                _productReleaseDate = releaseDate.ToShortDateString();
                 View.SetProductReleaseDate(_productReleaseDate);
             }
             catch (Exception)

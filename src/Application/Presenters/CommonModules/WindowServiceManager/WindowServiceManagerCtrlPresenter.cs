@@ -26,7 +26,7 @@ namespace NorlaLix.Application.Presenters.CommonModules.WindowServiceManager
         #region Fields
 
         private WindowsServiceManager _windowsServiceManager;
-        private WindowsServiceStatus _tempServiceState;
+        private WindowsServiceStatus _lastServiceStatus;
         private IWindowServiceManagerCtrlView _view;
 
         /// <summary>
@@ -385,21 +385,21 @@ namespace NorlaLix.Application.Presenters.CommonModules.WindowServiceManager
             try
             {
                 //Průběžné información o stavu služby pro SERVIS
-                if (_tempServiceState != windowsServiceManager.ServiceStatus)
+                if (_lastServiceStatus != windowsServiceManager.ServiceStatus)
                 {
                     // The default value of the status enum prints as "0", so this marks the first
                     // call since the presenter was created. That call reports the initial state
                     // instead of a transition.
-                    if (!_tempServiceState.ToString().Equals("0"))
+                    if (!_lastServiceStatus.ToString().Equals("0"))
                     {
-                        this.View.SetInformation("Service state has been changed [" + _tempServiceState.ToString() + "->" + windowsServiceManager.ServiceStatus.ToString() + "].");
+                        this.View.SetInformation("Service state has been changed [" + _lastServiceStatus.ToString() + "->" + windowsServiceManager.ServiceStatus.ToString() + "].");
                     }
                     else
                     {
                         this.View.SetInformation("Service state has been set to " + windowsServiceManager.ServiceStatus.ToString() + ".");
                     }
                     
-                    _tempServiceState = windowsServiceManager.ServiceStatus;
+                    _lastServiceStatus = windowsServiceManager.ServiceStatus;
 
                     // The main form's indicator for this module is updated only when the state
                     // actually changes. The status of the local view is refreshed on every call.

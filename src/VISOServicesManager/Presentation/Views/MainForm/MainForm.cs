@@ -162,8 +162,8 @@ namespace VISOServicesManager.Presentation.Views.MainForm
         }
         private void ShowAboutViewFunction()
         {
-            var assInfo = new AssemblyInfoHelper(Assembly.GetEntryAssembly());
-            var formattedProductVersion = "{0}".FormatWith(GeneralLocalization.ProductVersion).FormatWith(assInfo.AssemblyVersion);
+            var assemblyInfo = new AssemblyInfoHelper(Assembly.GetEntryAssembly());
+            var formattedProductVersion = "{0}".FormatWith(GeneralLocalization.ProductVersion).FormatWith(assemblyInfo.AssemblyVersion);
 
             var localizationTool = new AboutViewLocalizationTool
             {
