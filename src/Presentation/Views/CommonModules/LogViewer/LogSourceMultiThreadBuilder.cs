@@ -291,30 +291,30 @@ namespace NorlaLix.Presentation.Views.CommonModules.LogViewer
 
             using (StreamReader sr = new StreamReader(textFilePath))
             {
-                Int32 counter2 = 0;
-                Int32 counter = 1;
+                Int32 packLineCount = 0;
+                Int32 packNumber = 1;
 
                 string line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    if (counter != 4)
+                    if (packNumber != 4)
                     {
-                        _source[counter].Add(line);
-                        // counter2 starts at 0, and at 1 after each reset, so the first range
+                        _source[packNumber].Add(line);
+                        // packLineCount starts at 0, and at 1 after each reset, so the first range
                         // holds count+1 lines and the next two count lines.
-                        if (counter2 == count)
+                        if (packLineCount == count)
                         {
-                            counter++;
-                            counter2 = 0;
+                            packNumber++;
+                            packLineCount = 0;
                         }
 
                     }
                     else
                     {
-                        _source[counter].Add(line);
+                        _source[packNumber].Add(line);
                     }
 
-                    counter2++;
+                    packLineCount++;
                 }
             }
         }
