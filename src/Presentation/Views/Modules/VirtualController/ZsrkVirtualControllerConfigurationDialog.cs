@@ -131,7 +131,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 			CourtCode = courtCode;
 			this.Closing += OnClosing;
 			Text = formCaption;
-			base.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterParent;
 		}
 
 		private void LocalizeView()
@@ -149,7 +149,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		{
 			// A close attempted while no result is set is refused, so
 			// the buttons must set a result before they call Close.
-			if (base.DialogResult == DialogResult.None)
+			if (this.DialogResult == DialogResult.None)
 			{
 				e.Cancel = true;
 			}
@@ -164,18 +164,18 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 				// saveBtn carries DialogResult.OK, so the dialog would close on its own after a
 				// failed check. Resetting to None keeps it open for correction, and OnClosing also
 				// refuses the close.
-				base.DialogResult = DialogResult.None;
+				this.DialogResult = DialogResult.None;
 				return;
 			}
 			// The check stops at the first bad address, so only one message appears and the status
 			// address is not checked.
 			if (!ValidateAddress(VirtualControllerServiceViewLocalization.ZsrkEventRegisterGatewayAddressCaption, EventRegisterGatewayAddress) || !ValidateAddress(VirtualControllerServiceViewLocalization.ZsrkEventStatusGatewayAddressCaption, EventStatusGatewayAddress))
 			{
-				base.DialogResult = DialogResult.None;
+				this.DialogResult = DialogResult.None;
 			}
 			else
 			{
-				base.DialogResult = DialogResult.OK;
+				this.DialogResult = DialogResult.OK;
 				// The result must be OK before Close, or OnClosing cancels it.
 				Close();
 			}
@@ -205,7 +205,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
 		private void CancelBtn_Click(object sender, EventArgs e)
 		{
 			// Cancel is set before Close so that OnClosing lets the dialog close.
-			base.DialogResult = DialogResult.Cancel;
+			this.DialogResult = DialogResult.Cancel;
 			Close();
 		}
 
@@ -252,7 +252,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
             this.VirtualControllerConfigurationDialoglayoutControl2ConvertedLayout.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControl1item)).BeginInit();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			// 
 			// layoutControl1
 			// 
@@ -508,7 +508,7 @@ namespace NorlaLix.Presentation.Views.Modules.VirtualController
             this.VirtualControllerConfigurationDialoglayoutControl2ConvertedLayout.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControl1item)).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
 		}
 
 		protected override void Dispose(bool disposing)
